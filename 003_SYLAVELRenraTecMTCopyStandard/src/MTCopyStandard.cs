@@ -101,6 +101,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
             this.toolStripMenuItemLogs.Name = "toolStripMenuItemLogs";
             this.toolStripMenuItemLogs.Size = new System.Drawing.Size(116, 22);
             this.toolStripMenuItemLogs.Text = "Logs";
+            this.toolStripMenuItemTools.DropDownItems.Add(this.toolStripMenuItemLogs);
             // 
             // MTCopyStandard
             // 
@@ -186,11 +187,11 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
                     if (Options.AutoBackup)
                     {
                         // The backup is only attempted when the device file exists; the backup
-                        // path comes back through the ref argument and stays null if no backup was
+                        // path comes back through the out argument and stays empty if no backup was
                         // made.
                         if (service.RAPI.DeviceFileExists(inventoryFile))
                         {
-                            service.BackupFile(inventoryFile, destination, Options.BackupDirectory, searchPattern, ref backup);
+                            service.BackupFile(inventoryFile, destination, Options.BackupDirectory, searchPattern, out backup);
                             if (!string.IsNullOrEmpty(backup))
                             {
                                 message = string.Format(Lite.Properties.Resources.MainForm_FileBackup, backup);
@@ -227,7 +228,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
                     if (Options.InspirationScanner)
                     {
                         string path = Path.GetDirectoryName(destination);
-                        string fileCopied = path + @"\Overfor";
+                        string fileCopied = Path.Combine(path, "Overfor");
                         if (File.Exists(fileCopied))
                         {
                             File.Delete(fileCopied);
@@ -235,7 +236,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
                         // For the Inspiration scanner the copied file is renamed to Overfor. An
                         // older Overfor is deleted first because File.Move fails if the target
                         // exists.
-                        File.Move(path + @"\Inventory.isp", fileCopied);
+                        File.Move(Path.Combine(path, "Inventory.isp"), fileCopied);
                     }
                 }
             }
