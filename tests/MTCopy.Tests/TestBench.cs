@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SYLAVEL.RenraTec.MTCopy.Common;
@@ -58,6 +59,9 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
             configuration.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
             ConfigurationManager.RefreshSection("MTScanConfiguration");
+            // Mono's RefreshSection keeps the configuration it has read: dropping it makes Mono read the file again.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            system.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(system, null);
         }
 
         /// <summary>Puts a file on the device at a device path such as \Application\SYLAVEL\Inventory.txt.</summary>
@@ -86,8 +90,8 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
             Assert.True(condition());
         }
 
-        /// <summary>Runs an action that opens modal windows, and closes each window it opens.</summary>
-        protected static List<Form> CloseWindowsOpenedBy(Action action)
+        /// <summary>Runs an action that opens windows, and hands each window it opens to inspect, then closes it.</summary>
+        protected static List<Form> CloseWindowsOpenedBy(Action action, Action<Form> inspect = null)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             List<Form> opened = new List<Form>();
@@ -100,6 +104,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
                     if (!before.Contains(form) && !opened.Contains(form))
                     {
                         opened.Add(form);
+                        if (inspect != null) inspect(form);
                         form.Close();
                     }
                 }
