@@ -57,9 +57,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
             section.InventoryFileExt = extension;
             section.MTMenu = menu;
             configuration.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
-            ConfigurationManager.RefreshSection("MTScanConfiguration");
-            // Mono's RefreshSection keeps the configuration it has read: dropping it makes Mono read the file again.
+            // Mono's RefreshSection keeps the configuration it has read: dropping that makes Mono read the file again.
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             system.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(system, null);
         }
