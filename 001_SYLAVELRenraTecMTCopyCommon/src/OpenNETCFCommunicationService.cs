@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using OpenNETCF.Desktop.Communication;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SYLAVEL.RenraTec.MTCopy.Common
 {
@@ -34,10 +35,8 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
         /// </summary>
         ~OpenNETCFCommunicationService()
         {
-            // Dispose only acts while connected, so finalizing an unconnected instance does
-            // nothing.
             Dispose();
-            GC.SuppressFinalize(true);
+            GC.SuppressFinalize(this);
         }
 
         #endregion
@@ -201,13 +200,18 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
                     string[] files1 = Directory.GetFiles(backupPath);
                     // The number is the count of all files already in backupPath plus one. For
                     // example, 8 files give "09" and 12 give "12", so it counts files rather than
-                    // finding the highest number.
+                    // finding the highest number. When a backup of that name exists, for example
+                    // after an earlier one was deleted, the next free number is taken.
                     int i = files1.Length;
-                    i++;
-                    // BackupFileName is a format string that needs a {0} placeholder for the
-                    // number. If it has none, every backup gets the same name.
-                    fileName = string.Format(SYLAVEL.RenraTec.MTCopy.Common.Options.BackupFileName, i < 10 ? "0" + i : i.ToString());
-                    fileName = Path.Combine(backupFolder.FullName, fileName + fileExt);
+                    do
+                    {
+                        i++;
+                        // BackupFileName is a format string that needs a {0} placeholder for the
+                        // number. If it has none, every backup gets the same name.
+                        fileName = string.Format(SYLAVEL.RenraTec.MTCopy.Common.Options.BackupFileName, i < 10 ? "0" + i : i.ToString());
+                        fileName = Path.Combine(backupFolder.FullName, fileName + fileExt);
+                    }
+                    while (File.Exists(fileName) && SYLAVEL.RenraTec.MTCopy.Common.Options.BackupFileName.Contains("{0}"));
 
                     // copy the file found to that name
                     File.Copy(fromFile, fileName);
@@ -229,7 +233,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
         public string[] GetFiles(string path, string searchPattern, SearchOption searchOption)
         {
             // Patterns are separated by '|', for example "*.txt|*.csv". A file matching two
-            // patterns appears twice.
+            // patterns appears once.
             string[] searchPatterns = searchPattern.Split('|');
              List<string> files = new List<string>();
             foreach (string sp in searchPatterns)
@@ -237,7 +241,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
 
             // Sorting merges the results of the separate patterns into one ordered list.
             files.Sort();
-            return files.ToArray();
+            return files.Distinct().ToArray();
         }
 
         #endregion
@@ -248,13 +252,16 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
         /// </summary>
         public void Dispose()
         {
-            // Cleanup runs only while connected, so an unconnected RAPI object is not disposed
-            // here.
+            // Disconnects only while connected; the RAPI object is disposed either way.
             if (rapi != null && rapi.Connected)
             {
                 rapi.Disconnect();
+            }
+            if (rapi != null)
+            {
                 rapi.Dispose();
             }
+            GC.SuppressFinalize(this);
         }
 
         #endregion

@@ -525,12 +525,10 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
                     }
                 }
             }
-            catch (Exception)
-            {
-            }
             finally
             {
-                // Dispose disconnects only when a connection is open.
+                // A failure on the device goes to the caller; Dispose disconnects only when a
+                // connection is open.
                 if (communicationService != null)
                 {
                     communicationService.Dispose();

@@ -65,6 +65,11 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
 
             Assert.Equal(Path.Combine(backup, "Inventory02.txt"), backupFileName);
             Assert.Equal("today", File.ReadAllText(backupFileName));
+
+            // With Inventory01 deleted, the count gives 02 again, which is taken: the next free number is used.
+            File.Delete(Path.Combine(backup, "Inventory01.txt"));
+            service.BackupFile(null, pc, backup, "Inventory.txt|Inventory.dat", out backupFileName);
+            Assert.Equal(Path.Combine(backup, "Inventory03.txt"), backupFileName);
         }
 
         [Fact]
