@@ -175,6 +175,11 @@ namespace SYLAVEL.RenraTec.MTCopy.Lite
 
         protected void LoadConfiguration()
         {
+            // Setting Checked raises checkBoxInspirationScanner_CheckedChanged when the value
+            // changes, which rewrites the path, backup and separator boxes and the file type
+            // buttons. It runs first, so the stored values below replace those defaults.
+            checkBoxInspirationScanner.Checked = Options.InspirationScanner;
+
             textBoxCEtoPCfromCE.Text = Options.InventoryPathFromCE;
             textBoxCEtoPCtoPC.Text = Options.InventoryPathToPC;
             textBoxBackupDirectory.Text = Options.BackupDirectory;
@@ -191,10 +196,6 @@ namespace SYLAVEL.RenraTec.MTCopy.Lite
             // other value leaves the selection as it was.
             comboBoxLanguage.Text = comboBoxLanguage.GetItemText(Options.UI);
 
-            // Setting Checked raises checkBoxInspirationScanner_CheckedChanged when the value
-            // changes, which rewrites the path, backup and separator boxes and the file type
-            // buttons.
-            checkBoxInspirationScanner.Checked = Options.InspirationScanner;
             // This runs after the Inspiration checkbox is set, so the stored separator replaces
             // the default that the CheckedChanged handler writes.
             textBoxDataSeparator.Text = Options.DataSeparator;

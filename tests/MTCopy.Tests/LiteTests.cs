@@ -72,7 +72,8 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
                 CheckedListBox menu = Find<CheckedListBox>(form, "checkedListBoxMTScanMenu");
                 Assert.Equal(new[] { true, false, true, false, false }, new[] { 0, 1, 2, 3, 4 }.Select(menu.GetItemChecked));
                 Assert.True(Find<RadioButton>(form, "radioButtonInventoryFileExtIsp").Checked);
-                Assert.Equal(@"C:\Overfor\", Find<TextBox>(form, "textBoxCEtoPCtoPC").Text);
+                Assert.Equal(pc, Find<TextBox>(form, "textBoxCEtoPCtoPC").Text);
+                Assert.Equal(backup, Find<TextBox>(form, "textBoxBackupDirectory").Text);
 
                 Find<CheckBox>(form, "checkBoxInspirationScanner").Checked = false;
 
