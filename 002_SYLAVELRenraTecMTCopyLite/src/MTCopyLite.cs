@@ -98,8 +98,10 @@ namespace SYLAVEL.RenraTec.MTCopy.Lite
 
         private void toolStripMenuItemOptions_Click(object sender, EventArgs e)
         {
-            OptionsForm optionsForm = new OptionsForm();
-            optionsForm.ShowDialog();
+            using (OptionsForm optionsForm = new OptionsForm())
+            {
+                optionsForm.ShowDialog();
+            }
         }
 
         #endregion

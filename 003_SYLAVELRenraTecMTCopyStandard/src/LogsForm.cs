@@ -4,6 +4,7 @@ using SYLAVEL.RenraTec.MTCopy.Lite;
 using SYLAVEL.RenraTec.MTCopy.Standard.Properties;
 using OpenNETCF.Desktop.Communication;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -37,8 +38,16 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
             FileAppender fileAppender = Log4NetService.GetFileAppender();
             string filePath = fileAppender.File;
 
-            // Reads the whole log file that the log4net file appender writes to.
-            string[] log = File.ReadAllLines(filePath);
+            // Reads the whole log file that the log4net file appender writes to. The appender may
+            // keep the file open for writing, so the read shares it for writing.
+            List<string> log = new List<string>();
+            using (StreamReader reader = new StreamReader(new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                while (!reader.EndOfStream)
+                {
+                    log.Add(reader.ReadLine());
+                }
+            }
             foreach (string line in log)
             {
                 // Each log line is expected to hold pipe-separated fields: date, time, level and

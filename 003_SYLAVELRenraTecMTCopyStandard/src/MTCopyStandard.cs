@@ -41,8 +41,8 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
             this.toolStripStatusLabel.Text = AssemblyInformation.ProductAndVersion;
 
             service = new OpenNETCFCommunicationService();
-            // The ActiveSync events may arrive on a non-UI thread, which is why the status label
-            // update marshals to the UI thread.
+            // The ActiveSync events may arrive on a non-UI thread, which is why their handlers
+            // marshal to the UI thread.
             service.ActiveSync.Active += ActiveSync_Active;
             service.ActiveSync.Disconnect += ActiveSync_Disconnect;
 
@@ -65,6 +65,12 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (service != null))
+            {
+                service.ActiveSync.Active -= ActiveSync_Active;
+                service.ActiveSync.Disconnect -= ActiveSync_Disconnect;
+                service.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -308,8 +314,10 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
         /// </summary>
         private void toolStripMenuItemLogs_Click(object sender, EventArgs e)
         {
-            LogsForm logForm = new LogsForm();
-            logForm.ShowDialog();
+            using (LogsForm logForm = new LogsForm())
+            {
+                logForm.ShowDialog();
+            }
         }
 
         protected override void buttonCopyInventory_Click(object sender, EventArgs e)
@@ -335,6 +343,12 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
         /// </summary>
         private void ActiveSync_Disconnect()
         {
+            if (this.InvokeRequired)
+            {
+                // Re-enters this method on the UI thread, as UpdateConnectionStatus does.
+                this.Invoke(new Action(ActiveSync_Disconnect));
+                return;
+            }
             this.UpdateConnectionStatus(false);
             this.buttonCopyInventory.Enabled = false;
             this.buttonDeleteInventory.Enabled = false;
@@ -346,6 +360,13 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
 
         private void ActiveSync_Active()
         {
+            if (this.InvokeRequired)
+            {
+                // Re-enters this method on the UI thread, so the buttons, the messages and the
+                // automatic copy run there.
+                this.Invoke(new Action(ActiveSync_Active));
+                return;
+            }
             // The buttons are enabled on every Active event, even when no device is present.
             this.buttonCopyInventory.Enabled = true;
             this.buttonDeleteInventory.Enabled = true;

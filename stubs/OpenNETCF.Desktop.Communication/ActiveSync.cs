@@ -1,6 +1,6 @@
 // Stand-in for the OpenNETCF.Desktop.Communication device library: ActiveSync's connection events.
 // It watches the device folder about once a second and raises Active when the device is found and
-// Disconnect when it goes.
+// Disconnect when it goes, on its own timer thread, not the UI thread.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,8 +14,8 @@ namespace OpenNETCF.Desktop.Communication
     public class ActiveSync
     {
         private readonly string root;
-        private readonly List<KeyValuePair<Action, SynchronizationContext>> activeHandlers = new List<KeyValuePair<Action, SynchronizationContext>>();
-        private readonly List<KeyValuePair<Action, SynchronizationContext>> disconnectHandlers = new List<KeyValuePair<Action, SynchronizationContext>>();
+        private readonly List<Action> activeHandlers = new List<Action>();
+        private readonly List<Action> disconnectHandlers = new List<Action>();
         private Timer timer;
         private bool present;
 
@@ -38,26 +38,26 @@ namespace OpenNETCF.Desktop.Communication
             remove { Remove(disconnectHandlers, value); }
         }
 
-        private void Add(List<KeyValuePair<Action, SynchronizationContext>> handlers, Action handler)
+        private void Add(List<Action> handlers, Action handler)
         {
             lock (handlers)
             {
-                handlers.Add(new KeyValuePair<Action, SynchronizationContext>(handler, SynchronizationContext.Current));
+                handlers.Add(handler);
             }
             lock (this)
             {
                 if (timer == null)
                 {
-                    timer = new Timer(Watch, null, 0, 1000);
+                    timer = new Timer(Watch, null, 1000, 1000);
                 }
             }
         }
 
-        private static void Remove(List<KeyValuePair<Action, SynchronizationContext>> handlers, Action handler)
+        private static void Remove(List<Action> handlers, Action handler)
         {
             lock (handlers)
             {
-                handlers.RemoveAll(pair => pair.Key == handler);
+                handlers.Remove(handler);
             }
         }
 
@@ -75,24 +75,16 @@ namespace OpenNETCF.Desktop.Communication
             }
         }
 
-        private static void Raise(List<KeyValuePair<Action, SynchronizationContext>> handlers)
+        private static void Raise(List<Action> handlers)
         {
-            KeyValuePair<Action, SynchronizationContext>[] copy;
+            Action[] copy;
             lock (handlers)
             {
                 copy = handlers.ToArray();
             }
-            foreach (KeyValuePair<Action, SynchronizationContext> pair in copy)
+            foreach (Action handler in copy)
             {
-                Action handler = pair.Key;
-                if (pair.Value != null)
-                {
-                    pair.Value.Post(delegate { handler(); }, null);
-                }
-                else
-                {
-                    handler();
-                }
+                handler();
             }
         }
     }

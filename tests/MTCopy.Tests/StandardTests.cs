@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -19,7 +20,6 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
         /// <summary>Opens the main window on this thread, whose messages WaitFor runs, as the program's UI thread.</summary>
         private MTCopyStandard Open()
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             form = new MTCopyStandard();
             form.Show();
             return form;
@@ -123,6 +123,9 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
             Label status = Find<Label>(form, "labelDeviceConnectionStatus");
             Button copy = Find<Button>(form, "buttonCopyInventory");
             Button delete = Find<Button>(form, "buttonDeleteInventory");
+            int uiThread = Thread.CurrentThread.ManagedThreadId;
+            List<int> threads = new List<int>();
+            copy.EnabledChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
 
             DeviceFile(@"\Application\SYLAVEL\Inventory.txt", "5701234|2");
             WaitFor(() => File.Exists(Path.Combine(pc, "Inventory.txt")));
@@ -134,6 +137,8 @@ namespace SYLAVEL.RenraTec.MTCopy.Tests
             WaitFor(() => status.Text == "MT2000 Status : Disconnected");
             Assert.Equal(Color.Red, status.ForeColor);
             Assert.False(copy.Enabled || delete.Enabled);
+            // The device library raises its events on a thread of its own: the window changes on the UI thread all the same.
+            Assert.Equal(new[] { uiThread, uiThread }, threads);
         }
 
         [Fact]
