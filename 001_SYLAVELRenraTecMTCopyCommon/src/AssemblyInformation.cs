@@ -186,23 +186,21 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
         {
             get
             {
-                SoftwareEdition editionTemp = AssemblyInformation.SoftwareEdition.Lite;
                 string title = AssemblyInformation.Title;
                 // The checks run in order: "Lite" wins over "Standard" if both appear,
                 // case-sensitively. Any other title, including an empty one, is Professional.
                 if (title.Contains("Lite"))
                 {
-                    editionTemp = SoftwareEdition.Lite;
+                    return SoftwareEdition.Lite;
                 }
                 else if (title.Contains("Standard"))
                 {
-                    editionTemp = SoftwareEdition.Standard;
+                    return SoftwareEdition.Standard;
                 }
                 else
                 {
-                    editionTemp = SoftwareEdition.Professional;
+                    return SoftwareEdition.Professional;
                 }
-                return editionTemp;
             }
         }
     }

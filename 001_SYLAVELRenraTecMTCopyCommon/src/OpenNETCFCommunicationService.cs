@@ -186,8 +186,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
                 string[] files = GetFiles(destination, searchPattern, SearchOption.TopDirectoryOnly);
                 // A backup is made only when exactly one file matches. With zero or several
                 // matches, nothing is copied and backupFileName stays empty.
-                int fileCount = files.Length;
-                if (fileCount == 1)
+                if (files.Length == 1)
                 {
                     DirectoryInfo backupFolder = new DirectoryInfo(backupPath);
 
@@ -197,12 +196,12 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
                     string fromFile = Path.Combine(destination, fileName + fileExt);
 
                     // build filename in backupfolder
-                    string[] files1 = Directory.GetFiles(backupPath);
+                    string[] backupFiles = Directory.GetFiles(backupPath);
                     // The number is the count of all files already in backupPath plus one. For
                     // example, 8 files give "09" and 12 give "12", so it counts files rather than
                     // finding the highest number. When a backup of that name exists, for example
                     // after an earlier one was deleted, the next free number is taken.
-                    int i = files1.Length;
+                    int i = backupFiles.Length;
                     do
                     {
                         i++;

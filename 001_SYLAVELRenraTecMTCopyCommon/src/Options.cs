@@ -458,9 +458,9 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
             menuOptionExportInventory.InnerText = "True";
             root.AppendChild(menuOptionExportInventory);
 
-            XmlElement mtmMenu = xmldoc.CreateElement("MTMenu");
-            mtmMenu.InnerText = _MTMenu.ToString();
-            root.AppendChild(mtmMenu);
+            XmlElement mtMenu = xmldoc.CreateElement("MTMenu");
+            mtMenu.InnerText = _MTMenu.ToString();
+            root.AppendChild(mtMenu);
 
             XmlElement ui = xmldoc.CreateElement("UI");
             ui.InnerText = _ui;
@@ -472,11 +472,11 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
 
             // The StreamWriter constructor creates or truncates the file, so each Save fully
             // replaces the previous AppConfig.xml.
-            StreamWriter swFromFileStream = new StreamWriter(Application.StartupPath + "\\AppConfig.xml");
-            xmldoc.Save(swFromFileStream);
-            swFromFileStream.Flush();
-            swFromFileStream.Close();
-            swFromFileStream.Dispose();
+            StreamWriter appConfigWriter = new StreamWriter(Application.StartupPath + "\\AppConfig.xml");
+            xmldoc.Save(appConfigWriter);
+            appConfigWriter.Flush();
+            appConfigWriter.Close();
+            appConfigWriter.Dispose();
 
             // do stuff regarding the file that will be copied to the scanner
             string fromPath = Application.StartupPath + "\\AppConfig.xml";
@@ -515,13 +515,11 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
                     System.Threading.Thread.Sleep(new System.TimeSpan(0, 0, 5));
 
                     // sanity check that there is allways a file to get from the scanner
-                    string inventoryPathFromCE = _inventoryPathFromCE;
-
-                    // check that inventoryPathFromCE has changed
-                    if (initialInventoryPathFromCE != inventoryPathFromCE)
+                    // check that _inventoryPathFromCE has changed
+                    if (initialInventoryPathFromCE != _inventoryPathFromCE)
                     {
                         // change the file name if the inventoryFromCE path has changed
-                        communicationService.RenameFileFromDevice(initialInventoryPathFromCE, inventoryPathFromCE);
+                        communicationService.RenameFileFromDevice(initialInventoryPathFromCE, _inventoryPathFromCE);
                     }
                 }
             }

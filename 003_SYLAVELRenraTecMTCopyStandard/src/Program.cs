@@ -59,8 +59,7 @@ namespace SYLAVEL.RenraTec.MTCopy.Standard
             access.ModifyAccessRule(AccessControlModification.Set, ac, out resultBool); //Set
             if (resultBool)
             {
-                InheritanceFlags inheritance = InheritanceFlags.ObjectInherit;
-                inheritance = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
+                InheritanceFlags inheritance = InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit;
                 // A second rule that applies only to child folders and files, not to the folder
                 // itself, so together the two rules cover the folder and everything under it.
                 ac = new FileSystemAccessRule("Users", rights, inheritance, PropagationFlags.InheritOnly, AccessControlType.Allow);
