@@ -36,7 +36,6 @@ namespace SYLAVEL.RenraTec.MTCopy.Common
         ~OpenNETCFCommunicationService()
         {
             Dispose();
-            GC.SuppressFinalize(this);
         }
 
         #endregion
